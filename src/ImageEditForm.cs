@@ -486,15 +486,15 @@ namespace ImageFileGenerator
         }
 
         /// <summary>
-        /// Clears and rebuilds the grid with exactly numPts rows (one added, then numPts - 1
-        /// copies). It then keeps the text box and the copy and function-generator dialogs in step.
-        /// numPts must be at least 1, or AddCopies throws.
+        /// Clears and rebuilds the grid with exactly numPts rows. It then keeps the text box and the
+        /// copy and function-generator dialogs in step. numPts must be at least 1, or Add throws.
+        /// Rows are added by count, not copied from row 0: under Mono copied rows paint their
+        /// first column blank.
         /// </summary>
         public void setNumPts(int numPts)
         {
             dataGrid.Rows.Clear();
-            dataGrid.Rows.Add();
-            dataGrid.Rows.AddCopies(0, numPts - 1);
+            dataGrid.Rows.Add(numPts);
             textNumPts.Text = numPts.ToString();
             copyPoints.PointCount = numPts;
             funcGen.PointCount = numPts;
@@ -637,7 +637,7 @@ namespace ImageFileGenerator
             e.Cancel = !e.TabPage.Enabled;
             
             // All channels share one grid, and the channel a cell reads is taken from
-            // channelTab.SelectedIndex when the value is requested. InvalidateRow only schedules a
+            // channelTab.SelectedIndex when the value is requested. Invalidate only schedules a
             // repaint, so the rows are read again after the new tab has been selected.
             refreshVisibleRows();
         }
@@ -761,7 +761,7 @@ namespace ImageFileGenerator
                     item.SubItems[1].Text = (dupCount++).ToString();
 
                 // A new image always starts with 2 points.
-                imgTableElem imgTab = new imgTableElem(namePrompt.imgFileName.Text, index, 2);
+                imgTableElem imgTab = new imgTableElem(name, index, 2);
                 
                 ImageDataUpdateEventArgs args = new ImageDataUpdateEventArgs(ImageDataUpdateEventArgs.eType.NewImage, imgTab);
                 ImageDataUpdated(this, args);
@@ -1302,19 +1302,9 @@ namespace ImageFileGenerator
 
         public void refreshVisibleRows()
         {
-            // DisplayedRowCount(true) includes a partly visible last row.
-            int rowCount = dataGrid.DisplayedRowCount(true);
-            int i = dataGrid.FirstDisplayedCell.RowIndex;
-
-            for (int j = i + rowCount - 1; i <= j; i++)
-            {
-                DataGridViewRow row = dataGrid.Rows[i];
-
-                if (row.Displayed)
-                {
-                    dataGrid.InvalidateRow(i);
-                }
-            }
+            // Repaints the grid, so every visible cell is asked for again. The rows are not
+            // invalidated one by one from FirstDisplayedCell, which Mono never sets.
+            dataGrid.Invalidate();
         }
 
         #region Virtual Data Table
