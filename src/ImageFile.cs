@@ -29,7 +29,7 @@ namespace ImageFileGenerator
         /// <summary>
         /// Exactly 8 ASCII bytes; Import reads back 8 bytes and compares them to this string.
         /// </summary>
-        private static readonly string FileID = "obvaTo_IMG";
+        private static readonly string FileID = "obvaTo_I";
         private static readonly ushort ProtocolVer = 1;
 
         public ImageFile()

@@ -1,0 +1,137 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using E = ImageFileGenerator.ImageDataUpdateEventArgs.eType;
+
+namespace ImageFileGenerator.Tests
+{
+    public class ImageEditorOwnerTests
+    {
+        static string[] Names(ImageFile iF)
+        {
+            return Enumerable.Range(0, iF.Count).Select(i => iF.getImage(i).Name + "#" + iF.getImage(i).Index).ToArray();
+        }
+
+        [Fact]
+        public void ImagesAreCreatedRenamedMovedAndDeletedInTheFile()
+        {
+            using (MainForm main = Helpers.MainWith(new ImageFile()))
+            using (ImageEditForm editor = Helpers.Editor(main))
+            {
+                Button create = Helpers.Find<Button>(editor, "btnCreateImage");
+                Helpers.Answer<NewImageFileName>(d => { });
+                create.PerformClick();
+                Helpers.Answer<NewImageFileName>(d => { });
+                create.PerformClick();
+
+                ImageFile iF = Helpers.FileOf(main, 0);
+                Assert.Equal(new[] { "New Image#0", "New Image <1>#1" }, Names(iF));
+
+                Helpers.Raise(main, editor, new ImageDataUpdateEventArgs(E.ImageChange, new imgTableElem("Beam", 1, 2)));
+                Helpers.Raise(main, editor, new ImageDataUpdateEventArgs(E.ImageUp, new imgTableElem("Beam", 1, 2)));
+                Assert.Equal(new[] { "Beam#0", "New Image#1" }, Names(iF));
+
+                Helpers.Raise(main, editor, new ImageDataUpdateEventArgs(E.ImageDown, new imgTableElem("Beam", 0, 2)));
+                Helpers.Raise(main, editor, new ImageDataUpdateEventArgs(E.DelImage, new imgTableElem("New Image", 0, 2)));
+                Assert.Equal(new[] { "Beam#0" }, Names(iF));
+            }
+        }
+
+        [Fact]
+        public void ImageGetLoadsTheEditorAndImagePutStoresItBack()
+        {
+            using (MainForm main = Helpers.MainWith(Helpers.SampleFile()))
+            using (ImageEditForm editor = Helpers.Editor(main))
+            {
+                imgTableElem second = new imgTableElem("Img1", 1, 3);
+                Helpers.Raise(main, editor, new ImageDataUpdateEventArgs(E.ImageGet, second));
+                Assert.Equal(4, editor.ChannelCount);
+                Assert.Equal(OBVATOImage.SDORTypes.Pulse, editor.imgSyncType);
+                Assert.True(editor.getSDORCheckState(4));
+                Assert.Equal(OBVATOImage.SDORCtrl.DAC0, editor.getSDORControl(1));
+                Assert.Equal(3, editor.getNumPts());
+
+                editor.ChannelCount = 3;
+                editor.imgSyncType = OBVATOImage.SDORTypes.Level;
+                editor.setSDORCheckState(11, true);
+                editor.setSDORControl(2, OBVATOImage.SDORCtrl.Digital);
+                editor.imgDescription = "edited";
+                Helpers.Raise(main, editor, new ImageDataUpdateEventArgs(E.ImagePut, second));
+
+                OBVATOImage img = Helpers.FileOf(main, 0).getImage(1);
+                Assert.Equal(3, img.Channels);
+                Assert.Equal(OBVATOImage.SDORTypes.Level, img.SyncType);
+                Assert.True(img.getSDORBit(11) && img.getSDORBit(4));
+                Assert.Equal(OBVATOImage.SDORCtrl.Digital, img.getSDORCtrl(2));
+                Assert.Equal("edited", img.Desc);
+            }
+        }
+
+        [Fact]
+        public void CellsAreWrittenAndReadInTheDisplayPreferences()
+        {
+            using (MainForm main = Helpers.MainWith(Helpers.SampleFile()))
+            using (ImageEditForm editor = Helpers.Editor(main, freqPref: 2))
+            {
+                imgTableElem second = new imgTableElem("Img1", 1, 3);
+                Helpers.Raise(main, editor, new ImageDataUpdateEventArgs(E.CellPut, second, new ImageDataCellIndex(3, 2, 1, "125.5")));
+
+                OBVATOImage img = Helpers.FileOf(main, 0).getImage(1);
+                Assert.Equal(125.5, Helpers.Point(img, 2, 3).FrequencyMHz, 4);
+                Assert.Equal(300000002u, Helpers.Point(img, 2, 2).Frequency);
+                Assert.Equal(200u, Helpers.Point(img, 2, 0).Amplitude);
+                Assert.Equal("125.5000", Helpers.Raise(main, editor, new ImageDataUpdateEventArgs(E.CellGet, second, new ImageDataCellIndex(3, 2, 1))));
+
+                // The grid can ask for a row it has just grown before the image is resized.
+                Assert.Equal("", Helpers.Raise(main, editor, new ImageDataUpdateEventArgs(E.CellGet, second, new ImageDataCellIndex(3, 3, 1))));
+            }
+        }
+
+        [Fact]
+        public void RowEventsResizeTheImageWhereTheEditorSays()
+        {
+            using (MainForm main = Helpers.MainWith(Helpers.SampleFile()))
+            using (ImageEditForm editor = Helpers.Editor(main))
+            {
+                OBVATOImage img = Helpers.FileOf(main, 0).getImage(0);
+
+                Helpers.Raise(main, editor, new ImageDataUpdateEventArgs(E.InsertRows, new imgTableElem("Img0", 0, 2), new ImageDataCellIndex(0, 1, 0)));
+                Assert.Equal(new uint[] { 0, 0, 0, 10, 20 }, img.PointList.Select(p => { p.Channel = 0; return p.SyncData; }));
+
+                Helpers.Raise(main, editor, new ImageDataUpdateEventArgs(E.DeleteRows, new imgTableElem("Img0", 0, 2), new ImageDataCellIndex(0, 2, 0)));
+                Assert.Equal(new uint[] { 0, 0, 20 }, img.PointList.Select(p => { p.Channel = 0; return p.SyncData; }));
+
+                Helpers.Raise(main, editor, new ImageDataUpdateEventArgs(E.RefreshRows, new imgTableElem("Img0", 0, 6)));
+                Assert.Equal(6, img.PointCount);
+            }
+        }
+
+        [Fact]
+        public void FunctionGeneratorValuesArePutFromTheirRowAsFarAsTheImageReaches()
+        {
+            using (MainForm main = Helpers.MainWith(Helpers.SampleFile()))
+            using (ImageEditForm editor = Helpers.Editor(main))
+            {
+                OBVATOImage img = Helpers.FileOf(main, 0).getImage(0);
+
+                Helpers.Answer<FuncGenForm>(d =>
+                {
+                    Helpers.Find<ComboBox>(d, "comboBoxApply").SelectedIndex = 1;
+                    Helpers.Find<CheckBox>(d, "checkCh1").Checked = true;
+                    Helpers.Find<TextBox>(d, "textBox1").Text = "100";
+                    Helpers.Find<TextBox>(d, "textBox2").Text = "300";
+                });
+                Helpers.Tool(editor, "functionGeneratorToolStripMenuItem");
+                Assert.Equal(new uint[] { 100, 200, 300 }, new[] { 0, 1, 2 }.Select(k => Helpers.Point(img, k, 1).Frequency));
+                Assert.Equal(100000000u, Helpers.Point(img, 0, 0).Frequency);
+
+                editor.arrayPoint.Clear();
+                for (uint k = 0; k < 4; k++)
+                    editor.arrayPoint.Add(new imgPoint(0, 0, 0, 7 + k));
+                Helpers.Raise(main, editor, new ImageDataUpdateEventArgs(E.ArrayPut, new imgTableElem("Img0", 0, 3), new ImageDataCellIndex(0, 1, 3)));
+                Assert.Equal(new uint[] { 0, 7, 8 }, new[] { 0, 1, 2 }.Select(k => Helpers.Point(img, k, 0).Phase));
+                Assert.Equal(3, img.PointCount);
+            }
+        }
+    }
+}
