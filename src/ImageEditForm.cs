@@ -1322,13 +1322,25 @@ namespace ImageFileGenerator
                     String val = (String)dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
 
                     // Every selected cell gets the same text, reformatted to its own column's
-                    // radix.
-                    foreach (DataGridViewCell cell in dataGrid.SelectedCells)
-                        fmt.formatCellContents(imgEditPrefs, val, cell);
+                    // radix. Mono reports an edit that ends unchanged as a change (it begins one
+                    // on Ctrl+C, for one); that is not spread.
+                    if (val != editStartText)
+                        foreach (DataGridViewCell cell in dataGrid.SelectedCells)
+                            fmt.formatCellContents(imgEditPrefs, val, cell);
                 }
 
                 dataGrid.CellValueChanged          += new DataGridViewCellEventHandler(dataGrid_CellValueChanged);
                 dataGrid.CellValuePushed           += new DataGridViewCellValueEventHandler(dataGrid_CellValuePushed);
+        }
+
+        /// <summary>
+        /// The text of the cell being edited when its edit began.
+        /// </summary>
+        private String editStartText;
+
+        private void dataGrid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            editStartText = (String)dataGrid[e.ColumnIndex, e.RowIndex].Value;
         }
 
         private void dataGrid_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)

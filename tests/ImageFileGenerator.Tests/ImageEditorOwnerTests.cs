@@ -88,6 +88,30 @@ namespace ImageFileGenerator.Tests
         }
 
         [Fact]
+        public void PastedBlockGoesToTheImageAndAnUnchangedEditIsNotSpread()
+        {
+            using (MainForm main = Helpers.MainWith(Helpers.SampleFile()))
+            using (ImageEditForm editor = Helpers.Editor(main))
+            {
+                OBVATOImage img = Helpers.FileOf(main, 0).getImage(0);
+                DataGridView grid = Helpers.Find<DataGridView>(editor, "dataGrid");
+
+                Clipboard.SetText("7\t8\n9\t10");
+                grid.CurrentCell = grid[0, 1];
+                Helpers.Field<ToolStripMenuItem>(editor, "pasteToolStripMenuItem1").PerformClick();
+                Assert.Equal(new uint[] { 7, 8, 9, 10 }, new[] { Helpers.Point(img, 1, 0).SyncData, Helpers.Point(img, 1, 0).Frequency,
+                    Helpers.Point(img, 2, 0).SyncData, Helpers.Point(img, 2, 0).Frequency });
+
+                // Mono reports an edit that ends unchanged as a change; it must not fill the selection.
+                grid.CurrentCell = grid[0, 1];
+                grid[1, 1].Selected = true;
+                grid.BeginEdit(true);
+                grid.EndEdit();
+                Assert.Equal(8u, Helpers.Point(img, 1, 0).Frequency);
+            }
+        }
+
+        [Fact]
         public void RowEventsResizeTheImageWhereTheEditorSays()
         {
             using (MainForm main = Helpers.MainWith(Helpers.SampleFile()))
