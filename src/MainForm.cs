@@ -617,7 +617,7 @@ namespace ImageFileGenerator
 
             iF.Modified = DateTime.Now.ToString();
 
-            // The tools change points the grid may be showing.
+            // ArrayPut and the tool events listed after it change points the grid may be showing.
             if (e.eventType >= ImageDataUpdateEventArgs.eType.ArrayPut)
                 imgEditor.refreshVisibleRows();
 
