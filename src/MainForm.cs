@@ -201,10 +201,11 @@ namespace ImageFileGenerator
             for (int i = 0; i < project.Count; i++)
                 lstImageFiles.Items.Add(project.Retrieve(i).ImageFileName);
 
+            // Selecting an item shows it through SelectedIndexChanged.
             if ((select >= 0) && (select < project.Count))
                 lstImageFiles.Items[select].Selected = true;
-
-            showImageFile();
+            else
+                showImageFile();
         }
 
         private void lstImageFiles_SelectedIndexChanged(object sender, EventArgs e)
