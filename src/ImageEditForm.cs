@@ -1322,8 +1322,8 @@ namespace ImageFileGenerator
                     String val = (String)dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
 
                     // Every selected cell gets the same text, reformatted to its own column's
-                    // radix. Mono reports an edit that ends unchanged as a change (it begins one
-                    // on Ctrl+C, for one); that is not spread.
+                    // radix. Mono reports an edit that ends unchanged as a change; that is not
+                    // spread.
                     if (val != editStartText)
                         foreach (DataGridViewCell cell in dataGrid.SelectedCells)
                             fmt.formatCellContents(imgEditPrefs, val, cell);
@@ -1341,6 +1341,13 @@ namespace ImageFileGenerator
         private void dataGrid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             editStartText = (String)dataGrid[e.ColumnIndex, e.RowIndex].Value;
+
+            // Mono begins an edit on a letter key with Ctrl held, on a letter key's release too, and
+            // on a right click of the current cell. None of these begins one here, so the shortcut
+            // keys and the context menu act on the selection, not on an edit box.
+            e.Cancel = (Control.ModifierKeys & Keys.Control) == Keys.Control
+                || shortcutKey != Keys.None || Control.MouseButtons == MouseButtons.Right;
+            shortcutKey = Keys.None;
         }
 
         private void dataGrid_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
@@ -1898,8 +1905,31 @@ namespace ImageFileGenerator
             }
         }
 
+        /// <summary>
+        /// The cells selected when the right button went down on the grid.
+        /// </summary>
+        private DataGridViewCell[] rightClickSelection;
+
+        private void dataGrid_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+            {
+                rightClickSelection = new DataGridViewCell[dataGrid.SelectedCells.Count];
+                dataGrid.SelectedCells.CopyTo(rightClickSelection, 0);
+            }
+        }
+
         private void dataGrid_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            // Mono selects the clicked cell alone on a right click too; the context menu acts on
+            // the selection as it was.
+            if (e.Button == MouseButtons.Right)
+            {
+                dataGrid.ClearSelection();
+                foreach (DataGridViewCell cell in rightClickSelection)
+                    cell.Selected = true;
+            }
+
             if (dataGrid.SelectedCells.Count > 0)
             {
                 // The context menu is attached only once a cell has been selected.
@@ -2042,6 +2072,18 @@ namespace ImageFileGenerator
             return copyValues;
         }
         
+        /// <summary>
+        /// The key of the Ctrl shortcut last handled on the grid, until it is released (Ctrl may be
+        /// released first) or an edit has not begun on its release.
+        /// </summary>
+        private Keys shortcutKey;
+
+        private void dataGrid_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == shortcutKey)
+                shortcutKey = Keys.None;
+        }
+
         private void dataGrid_KeyDown(object sender, KeyEventArgs e)
         {
             if ((e.Control) && (dataGrid.SelectedCells.Count > 0))
@@ -2062,6 +2104,15 @@ namespace ImageFileGenerator
                 }
                 else if (e.KeyCode == Keys.V)    // paste
                     PasteClipboardValue();
+                // The context menu's shortcut keys, which Mono does not route to its items.
+                else if (e.KeyCode == Keys.I)
+                    insertRowsToolStripMenuItem_Click(sender, e);
+                else if (e.KeyCode == Keys.D)
+                    deleteRowsToolStripMenuItem_Click(sender, e);
+                else
+                    return;
+
+                shortcutKey = e.KeyCode;
             }
         }
 

@@ -1,4 +1,7 @@
+using System;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using E = ImageFileGenerator.ImageDataUpdateEventArgs.eType;
@@ -108,6 +111,50 @@ namespace ImageFileGenerator.Tests
                 grid.BeginEdit(true);
                 grid.EndEdit();
                 Assert.Equal(8u, Helpers.Point(img, 1, 0).Frequency);
+            }
+        }
+
+        /// <summary>
+        /// Hands the grid an input event as the message loop does.
+        /// </summary>
+        static void Input(DataGridView grid, string method, EventArgs e)
+        {
+            grid.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null)
+                .Invoke(grid, new object[] { e });
+        }
+
+        [Fact]
+        public void ContextMenuAndShortcutKeysActOnTheSelection()
+        {
+            using (MainForm main = Helpers.MainWith(Helpers.SampleFile()))
+            using (ImageEditForm editor = Helpers.Editor(main))
+            {
+                OBVATOImage img = Helpers.FileOf(main, 0).getImage(0);
+                DataGridView grid = Helpers.Find<DataGridView>(editor, "dataGrid");
+
+                // Mono selects the right-clicked cell alone; the menu's Copy still takes the block.
+                grid.CurrentCell = grid[1, 1];
+                grid[1, 0].Selected = true;
+                Rectangle cell = grid.GetCellDisplayRectangle(1, 0, false);
+                MouseEventArgs right = new MouseEventArgs(MouseButtons.Right, 1, cell.X + 5, cell.Y + 5, 0);
+                Input(grid, "OnMouseDown", right);
+                Input(grid, "OnMouseClick", right);
+                Helpers.Field<ToolStripMenuItem>(editor, "copyToolStripMenuItem1").PerformClick();
+                Assert.Equal(new[] { "100000000", "200000000" }, Clipboard.GetText().Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
+
+                // Ctrl+I and Ctrl+D. Mono tries to begin an edit on the I key's release: none begins,
+                // and the next key typed begins one.
+                grid.CurrentCell = grid[1, 1];
+                Input(grid, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.I));
+                Assert.Equal(new uint[] { 100000000, 0, 200000000, 300000000 }, img.PointList.Select(p => { p.Channel = 0; return p.Frequency; }));
+                grid.CurrentCell = grid[1, 1];
+                Assert.False(grid.BeginEdit(true));
+                Input(grid, "OnKeyUp", new KeyEventArgs(Keys.I));
+                Assert.True(grid.BeginEdit(true));
+                grid.CancelEdit();
+                Input(grid, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.D));
+                Assert.Equal(3, img.PointCount);
+                Assert.Equal(200000000u, Helpers.Point(img, 1, 0).Frequency);
             }
         }
 
