@@ -304,7 +304,10 @@ namespace ImageFileGenerator
             {
                 if (DialogResult.No == MessageBox.Show("Reducing Row Count could lead to loss of data. Proceed?",
                     "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk))
+                {
+                    item.SubItems[2].Text = textNumPts.Text = curPts.ToString();
                     return;
+                }
             }
             setNumPts(numPts);
 
@@ -568,6 +571,7 @@ namespace ImageFileGenerator
                 e.RowBounds.Top, grid.RowHeadersWidth, e.RowBounds.Height);
 
             e.Graphics.DrawString(rowIdx, this.Font, SystemBrushes.ControlText, headerBounds, centerFormat);
+            centerFormat.Dispose();
         }
 
         public int ChannelCount
@@ -766,6 +770,7 @@ namespace ImageFileGenerator
                 ImageDataUpdateEventArgs args = new ImageDataUpdateEventArgs(ImageDataUpdateEventArgs.eType.NewImage, imgTab);
                 ImageDataUpdated(this, args);
              }
+            namePrompt.Dispose();
          }
 
         private void btnDeleteImage_Click(object sender, EventArgs e)
@@ -1065,7 +1070,8 @@ namespace ImageFileGenerator
         private void imgListView_AfterLabelEdit(object sender, LabelEditEventArgs e)
         {
             ListViewItem item = imgListView.Items[e.Item];
-            if (item.Name != "<Placeholder>")
+            // A label edit cancelled with Escape gives no new name.
+            if (item.Name != "<Placeholder>" && e.Label != null)
             {
                 imgTableElem imgTab = new imgTableElem(e.Label, Int32.Parse(item.SubItems[1].Text),
                     Int32.Parse(item.SubItems[2].Text));
@@ -1113,7 +1119,7 @@ namespace ImageFileGenerator
                                 break;
 
                             case 2:
-                                val = p.FrequencyMHz.ToString("0.0000");
+                                val = p.FrequencyMHz.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture);
                                 break;
                         }
 
@@ -1133,11 +1139,11 @@ namespace ImageFileGenerator
                                 break;
 
                             case 2:
-                                val = p.AmplitudePct.ToString("0.00");
+                                val = p.AmplitudePct.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
                                 break;
 
                             case 3:
-                                val = p.AmplitudeDB.ToString("0.00");
+                                val = p.AmplitudeDB.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
                                 break;
                         }
 
@@ -1156,7 +1162,7 @@ namespace ImageFileGenerator
                             break;
 
                         case 2:
-                            val = p.PhaseDeg.ToString("0.00");
+                            val = p.PhaseDeg.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
                             break;
                     }
                     break;

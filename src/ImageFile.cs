@@ -250,6 +250,8 @@ namespace ImageFileGenerator
         {
             s = "";
 
+            // The names are listed in Index order, the order the blocks are written in below.
+            SortByIndex();
             List<string> names = new List<string>();
             foreach (OBVATOImage im in images)
             {

@@ -534,9 +534,7 @@ namespace ImageFileGenerator
                     break;
 
                 case ImageDataUpdateEventArgs.eType.ImageChange:
-                    // A label edit that is cancelled gives no new name.
-                    if (e.imgTable.Name != null)
-                        img.Name = e.imgTable.Name;
+                    img.Name = e.imgTable.Name;
                     break;
 
                 case ImageDataUpdateEventArgs.eType.ImageGet:

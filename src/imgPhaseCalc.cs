@@ -85,9 +85,9 @@ namespace ImageFileGenerator
                 if (this.material < 0 || this.material >= imgPhaseCalc.refractiveIndexTable.Length)
                     return 0;
                 
-                // Starting at 0 means an entry is taken only if it is closer than 0 is. A
-                // Wavelength of zero or below therefore never matches and yields 0.
-                double nearestWavelength = 0;
+                // Starting at infinity, the first entry is always taken, so a known material
+                // always gives its nearest table value.
+                double nearestWavelength = Double.PositiveInfinity;
                 double refrIndex = 0;
 
                 for (int i = 0; i < imgPhaseCalc.wavelengthTable[this.material].Length; i++)

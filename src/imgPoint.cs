@@ -151,9 +151,9 @@ namespace ImageFileGenerator
                 // instead.
                 amplRead = amplRead + 0.5D;
                 amplRead = amplRead / 1023.0D;
-                if (amplRead.CompareTo(1023.0D) > 0)
+                if (amplRead.CompareTo(1.0D) > 0)
                 {
-                    amplRead = 1023.0D;
+                    amplRead = 1.0D;
                 }
                 amplRead = 20.0D * Math.Log10(amplRead);
                 return amplRead;
@@ -267,8 +267,8 @@ namespace ImageFileGenerator
             // Frequency as a fraction of the 500 MHz clock, e.g. raw 2^30 gives 0.25 (125 MHz).
             tempD = (double)cFrequency[chan] / Math.Pow(2.0D, 32.0D);
             // Divides by sinc(pi*fraction) to undo the DAC roll-off. With fraction 0.25, sinc is
-            // 0.9003, so ampl 1000 and minSinc 0.9 give 999.7, then 999.
-            tempD = ampl * minSinc / (Math.Sin(tempD * Math.PI) / (tempD * Math.PI));
+            // 0.9003, so ampl 1000 and minSinc 0.9 give 999.7, then 999. At 0 Hz sinc is 1.
+            tempD = ampl * minSinc / ((tempD == 0.0D) ? 1.0D : Math.Sin(tempD * Math.PI) / (tempD * Math.PI));
             tempD = Math.Truncate(tempD);
             cAmplitude[chan] = (uint)tempD;
         }
@@ -322,7 +322,7 @@ namespace ImageFileGenerator
                 dDelta = ((decimal)Frequency - (decimal)freq1) / ((decimal)freq2 - (decimal)freq1);
             }
             dAmpl = (decimal)ampl1 + dDelta * ((decimal)ampl2 - (decimal)ampl1);
-            Amplitude = (uint)Math.Floor(dAmpl);
+            Amplitude = (uint)Math.Max(0, Math.Floor(dAmpl));
         }
         #endregion
         #region "Cubic Interpolate"
@@ -334,7 +334,7 @@ namespace ImageFileGenerator
             // Evaluated at the raw register frequency, so the spline must be built in the same
             // units.
             dAmpl = spline.EvalOne(Frequency, false);
-            Amplitude = (uint)Math.Floor(dAmpl);
+            Amplitude = (uint)Math.Max(0.0D, Math.Floor(dAmpl));
         }
         #endregion
     }

@@ -356,9 +356,9 @@ namespace ImageFileGenerator
         /// </summary>
         bool parseStringForDoubles(String s, out double d, out int endChar)
         {
-            // Only digits with a dot are accepted here, so the parse does not depend on the
-            // culture's decimal separator beyond '.'. Exponents and a leading "+" are not
-            // recognised.
+            // Only digits with a dot are accepted here, and they are read in the invariant culture,
+            // as the cells show them, so a culture with a decimal comma reads them the same.
+            // Exponents and a leading "+" are not recognised.
             Regex decimalDouble = new Regex("-?[0-9]+\\.[0-9]+");
             MatchCollection decimalDoubleMatchCol = decimalDouble.Matches(s);
             Match[] decimalDoubleMatches = new Match[decimalDoubleMatchCol.Count];
@@ -366,7 +366,7 @@ namespace ImageFileGenerator
             if (decimalDoubleMatches.Length > 0)
             {
                 endChar = decimalDoubleMatchCol[0].Index + decimalDoubleMatchCol[0].Length;
-                d = Double.Parse(decimalDoubleMatches[0].Value);
+                d = Double.Parse(decimalDoubleMatches[0].Value, System.Globalization.CultureInfo.InvariantCulture);
                 return true;
             }
             else //Look for integers
@@ -468,7 +468,7 @@ namespace ImageFileGenerator
                             cell.Value = "0x" + i.ToString("X").PadLeft(8, '0');
                             break;
                         case 2:
-                            cell.Value = d.ToString("0.0000");
+                            cell.Value = d.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture);
                             break;
                         default:
                             cell.Value = "0";
@@ -485,10 +485,10 @@ namespace ImageFileGenerator
                             cell.Value = "0x" + i.ToString("X").PadLeft(3, '0');
                             break;
                         case 2:
-                            cell.Value = d.ToString("0.00");
+                            cell.Value = d.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
                             break;
                         case 3:
-                            cell.Value = d.ToString("0.00");
+                            cell.Value = d.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
                             break;
                         default:
                             cell.Value = "0";
@@ -505,7 +505,7 @@ namespace ImageFileGenerator
                             cell.Value = "0x" + i.ToString("X").PadLeft(4, '0');
                             break;
                         case 2:
-                            cell.Value = d.ToString("0.00");
+                            cell.Value = d.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
                             break;
                         default:
                             cell.Value = "0";

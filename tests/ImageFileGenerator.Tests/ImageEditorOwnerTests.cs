@@ -37,6 +37,10 @@ namespace ImageFileGenerator.Tests
                 Helpers.Raise(main, editor, new ImageDataUpdateEventArgs(E.ImageDown, new imgTableElem("Beam", 0, 2)));
                 Helpers.Raise(main, editor, new ImageDataUpdateEventArgs(E.DelImage, new imgTableElem("New Image", 0, 2)));
                 Assert.Equal(new[] { "Beam#0" }, Names(iF));
+
+                // A label edit cancelled with Escape keeps the name.
+                Input(Helpers.Find<ListView>(editor, "imgListView"), "OnAfterLabelEdit", new LabelEditEventArgs(0));
+                Assert.Equal(new[] { "Beam#0" }, Names(iF));
             }
         }
 
@@ -85,6 +89,19 @@ namespace ImageFileGenerator.Tests
                 Assert.Equal(200u, Helpers.Point(img, 2, 0).Amplitude);
                 Assert.Equal("125.5000", Helpers.Raise(main, editor, new ImageDataUpdateEventArgs(E.CellGet, second, new ImageDataCellIndex(3, 2, 1))));
 
+                // A culture with a decimal comma reads and shows the fraction the same.
+                System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                try
+                {
+                    Helpers.Raise(main, editor, new ImageDataUpdateEventArgs(E.CellPut, second, new ImageDataCellIndex(3, 2, 1, "70.25")));
+                    Assert.Equal("70.2500", Helpers.Raise(main, editor, new ImageDataUpdateEventArgs(E.CellGet, second, new ImageDataCellIndex(3, 2, 1))));
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                }
+
                 // The grid can ask for a row it has just grown before the image is resized.
                 Assert.Equal("", Helpers.Raise(main, editor, new ImageDataUpdateEventArgs(E.CellGet, second, new ImageDataCellIndex(3, 3, 1))));
             }
@@ -115,12 +132,12 @@ namespace ImageFileGenerator.Tests
         }
 
         /// <summary>
-        /// Hands the grid an input event as the message loop does.
+        /// Hands a control an input event as the message loop does.
         /// </summary>
-        static void Input(DataGridView grid, string method, EventArgs e)
+        static void Input(Control control, string method, EventArgs e)
         {
-            grid.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null)
-                .Invoke(grid, new object[] { e });
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null)
+                .Invoke(control, new object[] { e });
         }
 
         [Fact]
@@ -174,6 +191,24 @@ namespace ImageFileGenerator.Tests
 
                 Helpers.Raise(main, editor, new ImageDataUpdateEventArgs(E.RefreshRows, new imgTableElem("Img0", 0, 6)));
                 Assert.Equal(6, img.PointCount);
+
+                // Answering No to fewer points keeps the count in the box, the list and the grid.
+                TextBox numPts = Helpers.Find<TextBox>(editor, "textNumPts");
+                numPts.Text = "2";
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Warning");
+                    if (box == null)
+                        return;
+                    timer.Stop();
+                    box.Controls.OfType<Button>().First(b => b.Text == "No").PerformClick();
+                };
+                timer.Start();
+                Input(numPts, "OnKeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Equal("3", numPts.Text);
+                Assert.Equal("3", Helpers.Find<ListView>(editor, "imgListView").Items[0].SubItems[2].Text);
+                Assert.Equal(3, Helpers.Find<DataGridView>(editor, "dataGrid").RowCount);
             }
         }
 

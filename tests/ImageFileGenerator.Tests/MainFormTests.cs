@@ -38,7 +38,12 @@ namespace ImageFileGenerator.Tests
         [Fact]
         public void ExportedFileImportsAsANewFileWithTheSameContent()
         {
-            using (MainForm main = Helpers.MainWith(Helpers.SampleFile()))
+            // The project lists the images out of Index order.
+            ImageFile sample = Helpers.SampleFile();
+            sample.getImage(0).Index = 1;
+            sample.getImage(1).Index = 0;
+
+            using (MainForm main = Helpers.MainWith(sample))
             {
                 string path = Helpers.TempFile(".ihh");
                 main.exportImageFile(path);

@@ -91,20 +91,22 @@ namespace ImageFileGenerator.Tests
         [Fact]
         public void AmplitudeCompensationScalesBySincAndCancelChangesNothing()
         {
-            using (MainForm main = Helpers.MainWith(FileWithFrequencies(2, 50, 200)))
+            using (MainForm main = Helpers.MainWith(FileWithFrequencies(2, 50, 200, 0)))
             using (ImageEditForm editor = Helpers.Editor(main))
             {
                 OBVATOImage img = Helpers.FileOf(main, 0).getImage(0);
 
                 Helpers.Answer<AmplCompForm>(d => Helpers.Find<CheckBox>(d, "checkOverride").Checked = true, "btnCancel");
                 Helpers.Tool(editor, "rFAmpCompToolStripMenuItem");
-                Assert.Equal(new uint[] { 1000, 1000 }, Column(img, 1, p => p.Amplitude));
+                Assert.Equal(new uint[] { 1000, 1000, 1000 }, Column(img, 1, p => p.Amplitude));
 
-                // sinc(0.1) = 0.98363 at 50 MHz and sinc(0.4) = 0.75683 at 200 MHz, the highest.
+                // sinc(0.1) = 0.98363 at 50 MHz, sinc(0.4) = 0.75683 at 200 MHz, the highest, and
+                // sinc(0) = 1 at 0 MHz.
                 Helpers.Answer<AmplCompForm>(d => Helpers.Find<CheckBox>(d, "checkOverride").Checked = false);
                 Helpers.Tool(editor, "rFAmpCompToolStripMenuItem");
                 Assert.Equal(769u, Helpers.Point(img, 0, 1).Amplitude);
                 Assert.InRange(Helpers.Point(img, 1, 1).Amplitude, 999u, 1000u);
+                Assert.Equal(756u, Helpers.Point(img, 2, 1).Amplitude);
 
                 Helpers.Answer<AmplCompForm>(d =>
                 {
