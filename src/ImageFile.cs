@@ -325,9 +325,8 @@ namespace ImageFileGenerator
                     Write2Img.Write((byte)0); // Padding for remainder of this sections
                 }
 
-                // The table entries, and the blocks written later, must follow Index order. Start
-                // offsets are counted from the 4096-byte mark.
-                SortByIndex();
+                // The table entries, and the blocks written later, must follow Index order, as the
+                // list was sorted above. Start offsets are counted from the 4096-byte mark.
                 uint start_pt = 0;
                 foreach (OBVATOImage i in images) // Write out all the images IVA data
                 {
