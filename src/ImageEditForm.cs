@@ -1828,7 +1828,7 @@ namespace ImageFileGenerator
                         double exp = Math.Pow((double)b / a, 1.0 / ((double)funcGen.PointTo - (double)funcGen.PointFrom));
                         // Sawtooth step: the value climbs by (b - a)/period per point.
                         double triangle = ((double)b - a) / period;
-                        double data = (double)a;
+                        double data = a;
                         double sine = 0.0;
                         
                         // For the sine function the first point already carries the start phase

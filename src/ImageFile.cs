@@ -624,7 +624,7 @@ namespace ImageFileGenerator
                     {
                         SeqList.Add(new SeqEntry());
 
-                        int ind = flist.IndexOf((int)imgn);
+                        int ind = flist.IndexOf(imgn);
                         // An entry whose index matches no image keeps the "<null>" placeholder
                         // name.
                         if (ind == -1) SeqList[j].Name = "<null>";
@@ -647,7 +647,7 @@ namespace ImageFileGenerator
                     // raw offset, so a block near the end can still run out and raise
                     // EndOfStreamException.
                     uint ptr = p + 4096;
-                    if ((ulong)p < (ulong)Read4Img.BaseStream.Length)
+                    if (p < Read4Img.BaseStream.Length)
                     {
                         Read4Img.BaseStream.Seek(ptr, SeekOrigin.Begin);
                     }

@@ -540,8 +540,8 @@ namespace ImageFileGenerator
                               xmlWrt.WriteStartElement("ImageFile");                    // Start a load file element (index)
                                 iF = this.Retrieve(i);
                                 xmlWrt.WriteElementString("ImageFileName", iF.ImageFileName);
-                                xmlWrt.WriteElementString("Created", iF.Created.ToString());
-                                xmlWrt.WriteElementString("Modified", iF.Modified.ToString());
+                                xmlWrt.WriteElementString("Created", iF.Created);
+                                xmlWrt.WriteElementString("Modified", iF.Modified);
                                 xmlWrt.WriteElementString("Author", iF.Author);
                                 xmlWrt.WriteElementString("Company", iF.Company);
                                 xmlWrt.WriteElementString("Revision", iF.Revision);

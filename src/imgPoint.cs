@@ -83,7 +83,7 @@ namespace ImageFileGenerator
             get 
             { 
                 double freqRead;
-                freqRead = (double)cFrequency[channel];
+                freqRead = cFrequency[channel];
                 // Raw register is a 32-bit tuning word over a 500 MHz clock. 100 MHz gives
                 // 858993459.2, truncated to 858993459.
                 freqRead = freqRead * 500.0D / Math.Pow(2.0D, 32.0D);
@@ -116,7 +116,7 @@ namespace ImageFileGenerator
             get
             {
                 double amplRead;
-                amplRead = (double)cAmplitude[channel];
+                amplRead = cAmplitude[channel];
                 // The small offset keeps truncated values reading back at or above the entered
                 // percent.
                 amplRead = amplRead + 0.01D;
@@ -146,7 +146,7 @@ namespace ImageFileGenerator
             get
             {
                 double amplRead;
-                amplRead = (double)cAmplitude[channel];
+                amplRead = cAmplitude[channel];
                 // The half count keeps raw 0 from taking the log of zero. It gives about -66 dB
                 // instead.
                 amplRead = amplRead + 0.5D;
@@ -182,7 +182,7 @@ namespace ImageFileGenerator
             get
             {
                 double phaseRead;
-                phaseRead = (double)cPhase[channel];
+                phaseRead = cPhase[channel];
                 phaseRead = phaseRead + 0.01D;
                 phaseRead = phaseRead / 45.50833333333333D;
                 return phaseRead;
@@ -265,7 +265,7 @@ namespace ImageFileGenerator
 
             double tempD;
             // Frequency as a fraction of the 500 MHz clock, e.g. raw 2^30 gives 0.25 (125 MHz).
-            tempD = (double)cFrequency[chan] / Math.Pow(2.0D, 32.0D);
+            tempD = cFrequency[chan] / Math.Pow(2.0D, 32.0D);
             // Divides by sinc(pi*fraction) to undo the DAC roll-off. With fraction 0.25, sinc is
             // 0.9003, so ampl 1000 and minSinc 0.9 give 999.7, then 999. At 0 Hz sinc is 1.
             tempD = ampl * minSinc / ((tempD == 0.0D) ? 1.0D : Math.Sin(tempD * Math.PI) / (tempD * Math.PI));
@@ -290,11 +290,11 @@ namespace ImageFileGenerator
             // phases 0 and pa.
             if (xyAxis && (chan >= 2))
             {
-                nVol = (double)(chan - 2);
+                nVol = chan - 2;
             }
             else
             {
-                nVol = (double)chan;
+                nVol = chan;
             }
             tempD = nVol * pa;
             tempD = tempD * 360.0;
