@@ -678,7 +678,7 @@ namespace ImageFileGenerator
 
                     // Skips the fixed header control bytes that Export copies from
                     // headerCtrlBytes.
-                    ReadBytes(Read4Img, 13);
+                    ReadBytes(Read4Img, headerCtrlBytes.Length);
                     for (int k = 0; k < img.PointCount; k++)
                     {
                         imgPoint pt = img.PointList[k];
