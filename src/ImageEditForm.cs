@@ -1374,9 +1374,7 @@ namespace ImageFileGenerator
                     ImageDataCellIndex dataCell = new ImageDataCellIndex(channelTab.SelectedIndex, e.RowIndex, e.ColumnIndex);
                     ImageDataUpdateEventArgs args = new ImageDataUpdateEventArgs(ImageDataUpdateEventArgs.eType.CellGet, imgTab, dataCell);
                     // The handler's returned string becomes the displayed cell text.
-                    String val = ImageDataUpdated(this, args);
-
-                    e.Value = val;
+                    e.Value = ImageDataUpdated(this, args);
                 }
             }
 

@@ -231,17 +231,16 @@ namespace ImageFileGenerator
             // current count leaves the list unchanged.
             set
             {
-                int c = value;
-                if (c > SeqList.Count)
+                if (value > SeqList.Count)
                 {
-                    for (int i = SeqList.Count; i < c; i++)
+                    for (int i = SeqList.Count; i < value; i++)
                     {
                         SeqList.Add(new SeqEntry());
                     }
                 }
-                else if (SeqList.Count > c)
+                else if (SeqList.Count > value)
                 {
-                    SeqList.RemoveRange(c, SeqList.Count - c);
+                    SeqList.RemoveRange(value, SeqList.Count - value);
                 }
             }
         }

@@ -268,7 +268,7 @@ namespace ImageFileGenerator
                             bool digSync;
                             int iCh, g;
 
-                            List<imgPoint> temp = new List<imgPoint>(); ;
+                            List<imgPoint> temp;
 
                             using (XmlReader xmlRdr = XmlReader.Create(memStr))
                             {
@@ -470,7 +470,6 @@ namespace ImageFileGenerator
                                                         break;
                                                     }
                                             }
-                                            temp = new List<imgPoint>();
                                             xmlRdr.ReadToFollowing("ArrayOfImgPoint");
                                             xmlSer = new XmlSerializer(img.PointList.GetType());
                                             temp = (List<imgPoint>)xmlSer.Deserialize(xmlRdr);

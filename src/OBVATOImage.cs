@@ -145,17 +145,16 @@ namespace ImageFileGenerator
                 int i;
                 // Growing the list appends default points at the end, and shrinking drops points
                 // from the end. A negative value makes RemoveRange throw.
-                int index = value;
-                if (index > PointList.Count)
+                if (value > PointList.Count)
                 {
-                    for (i = PointList.Count; i < index; i++)
+                    for (i = PointList.Count; i < value; i++)
                     {
                         this.PointList.Add(new imgPoint());
                     }
                 }
-                else if (PointList.Count > index)
+                else if (PointList.Count > value)
                 {
-                    this.PointList.RemoveRange(index, PointList.Count - index);
+                    this.PointList.RemoveRange(value, PointList.Count - value);
                 }
 
                 return;

@@ -136,8 +136,7 @@ namespace ImageFileGenerator
             {
                 // Reading back divides by ten, so 123 becomes 12.3. Precision finer than 0.1 does
                 // not survive a save and load.
-                double valData = value / 10.0;
-                SyncDelay = valData;
+                SyncDelay = value / 10.0;
             }
         }
 
@@ -233,8 +232,7 @@ namespace ImageFileGenerator
             }
             set
             {
-                double valData = value / 10.0;
-                imageDelay = valData;
+                imageDelay = value / 10.0;
             }
         }
 
