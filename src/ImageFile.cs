@@ -522,11 +522,11 @@ namespace ImageFileGenerator
         public bool Import(string FileName, out string s)
         {
             s = "";
-            FileStream fout;
+            FileStream fin;
             try
             {
                 //Open the image file for reading
-                fout = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                fin = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             }
             catch
             {
@@ -534,7 +534,7 @@ namespace ImageFileGenerator
                 return false;
             }
 
-            BinaryReader Read4Img = new BinaryReader(fout);
+            BinaryReader Read4Img = new BinaryReader(fin);
             
             try
             {
@@ -748,7 +748,7 @@ namespace ImageFileGenerator
             finally //Close the file when I am done
             {
                 Read4Img.Close();
-                fout.Close();
+                fin.Close();
             }
             
             return true;

@@ -277,7 +277,7 @@ namespace ImageFileGenerator
         public void calcPhase(int chan, double thetaError, double braggFreq, bool xyAxis)
         {
             double pa;
-            double nVol;
+            double chanNum;
             double tempD;
 
             // Sets the selected channel of this object, and it stays set after the call.
@@ -285,18 +285,17 @@ namespace ImageFileGenerator
             // Wanted phase offset per channel index: the angle error times f times (braggFreq -
             // f), all in MHz.
             pa = (thetaError * FrequencyMHz * (braggFreq - FrequencyMHz));
-            nVol = 0.0;
             // In XY mode channels 2 and 3 restart the index at 0 and 1, so each axis pair gets
             // phases 0 and pa.
             if (xyAxis && (chan >= 2))
             {
-                nVol = chan - 2;
+                chanNum = chan - 2;
             }
             else
             {
-                nVol = chan;
+                chanNum = chan;
             }
-            tempD = nVol * pa;
+            tempD = chanNum * pa;
             tempD = tempD * 360.0;
             // Wraps the angle into [0, 360). For example 450 becomes 90, and -30 becomes 330.
             tempD = tempD - (Math.Floor(tempD / 360.0) * 360.0);
